@@ -80,6 +80,8 @@ namespace G2Tools
 
 		private WebBrowser webBrowser1;
 
+		private readonly string g2Address = Environment.GetEnvironmentVariable("G2_ADDRESS") ?? "192.168.4.1";
+
 		private readonly string textBoxInfoText = ">> How to enter WIFI safe mode <<\r\n1. Remove all batteries\r\n2. Power on by USB\r\n3. When the screen light up,\r\n     pull out the USB immediately\r\n4. Wait 3 seconds\r\n5. Repeat steps 2, 3 and 4 five times\r\n6. Power on to enter WIFI mode";
 
 		public G2Tools()
@@ -101,7 +103,7 @@ namespace G2Tools
 
 		public string RunCMDCommand(string cmd, int errCode)
 		{
-			string fileName = "C:\\Windows\\System32\\cmd.exe";
+			string fileName = Environment.GetEnvironmentVariable("ComSpec") ?? "C:\\Windows\\System32\\cmd.exe";
 			// Without the trailing exit the shell stays open and ReadToEnd below never returns.
 			cmd += "\r\n exit";
 			string result = string.Empty;
@@ -250,7 +252,7 @@ namespace G2Tools
 			// Both values are URL-escaped because they go into the query string; a space becomes
 			// %20 and an ampersand becomes %26.
 			string text = "&pwd=" + Uri.EscapeDataString(txtWifiPW.Text) + "&wifiname=" + Uri.EscapeDataString(txtWifiSSID.Text);
-			string cmd = RunCMDCommand("ping 192.168.4.1 -w 1 -n 1", errCode);
+			string cmd = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
 			num = cmd.IndexOf("ms");
 			num2 = cmd.IndexOf("MS");
 			// A ping reply line contains a time in ms, so if neither case of "ms" appears the
@@ -261,7 +263,7 @@ namespace G2Tools
 				ErrWifiConfig.Visible = true;
 				return;
 			}
-			text = Environment.CurrentDirectory + "\\curl\\curl.exe --connect-timeout 2 -m 2 -X GET \"192.168.4.1/wificonnectjson?" + text + "\"";
+			text = Environment.CurrentDirectory + "\\curl\\curl.exe --connect-timeout 2 -m 2 -X GET \"" + g2Address + "/wificonnectjson?" + text + "\"";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.Text = cmd;
 			ErrWifiConfig.Visible = false;
@@ -272,7 +274,7 @@ namespace G2Tools
 			int errCode = 0;
 			ErrWifiUpdate.Visible = false;
 			string text = "&pwd=" + txtWifiPW.Text + "&wifiname=" + txtWifiSSID.Text;
-			string cmd = RunCMDCommand("ping 192.168.4.1 -w 1 -n 1", errCode);
+			string cmd = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
 			errCode = cmd.IndexOf("ms");
 			if (errCode == -1)
 			{
@@ -283,15 +285,15 @@ namespace G2Tools
 			string str = Environment.CurrentDirectory + "\\curl\\";
 			// Each command first changes into the curl folder so curl.exe and the @file upload
 			// path resolve relative to it.
-			text = "cd " + str + "\r\n curl.exe -X POST 192.168.4.1:80/command/cmd_setwifimode?wifiap";
+			text = "cd " + str + "\r\n curl.exe -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.Text = cmd;
 			// The order is set mode, then upload, then restart, so the upload happens in the mode
 			// set just before and the restart comes last.
-			text = "cd " + str + "\r\n curl.exe -X POST --data-binary @Sx750T501.bin 192.168.4.1:80/upload/Sx750Setting.bin";
+			text = "cd " + str + "\r\n curl.exe -X POST --data-binary @Sx750T501.bin " + g2Address + ":80/upload/Sx750Setting.bin";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.AppendText(cmd);
-			text = "cd " + str + "\r\n curl.exe -X POST 192.168.4.1:80/command/cmd_restart";
+			text = "cd " + str + "\r\n curl.exe -X POST " + g2Address + ":80/command/cmd_restart";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.AppendText(cmd);
 			btnUpdate.Enabled = true;
@@ -365,13 +367,13 @@ namespace G2Tools
 				// it back to -1 and pinging starts again.
 				if (num == -1)
 				{
-					string value = RunCMDCommand("ping 192.168.4.1 -w 1 -n 1", num);
+					string value = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", num);
 					num = value.IndexOf("ms");
 					G2Status = 1;
 					continue;
 				}
 				string str = Environment.CurrentDirectory + "\\curl\\";
-				string cmd = "cd " + str + "\r\n curl --connect-timeout 3 -m 3 -X POST 192.168.4.1:80/command/cmd_setwifimode?wifiap";
+				string cmd = "cd " + str + "\r\n curl --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
 				string value2 = RunCMDCommand(cmd, num);
 				// A reply holding "setwifimode command" means the gadget took the mode switch;
 				// only then is the replacement file uploaded.
@@ -379,7 +381,7 @@ namespace G2Tools
 				if (num != -1)
 				{
 					G2Status = 2;
-					cmd = "cd " + str + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T000Empty.bin 192.168.4.1:80/upload/Sx750Theme2.bin";
+					cmd = "cd " + str + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T000Empty.bin " + g2Address + ":80/upload/Sx750Theme2.bin";
 					value2 = RunCMDCommand(cmd, num);
 					// The loop ends only on this success text; any other reply starts another
 					// round.

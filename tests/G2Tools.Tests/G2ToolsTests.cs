@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +48,37 @@ namespace G2Tools.Tests
 			return Get<T>(form, name);
 		}
 
+		// A form whose G2 address has nothing listening on it.
+		private static G2Tools Unreachable()
+		{
+			string address = Environment.GetEnvironmentVariable("G2_ADDRESS");
+			Environment.SetEnvironmentVariable("G2_ADDRESS", "127.0.4.2");
+			try
+			{
+				return Show(new G2Tools());
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("G2_ADDRESS", address);
+			}
+		}
+
+		private static string Device(string name)
+		{
+			return Path.Combine(Environment.GetEnvironmentVariable("G2_DEVICE_DIR"), name);
+		}
+
+		private static bool PumpUntil(Func<bool> done, double seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return done();
+		}
+
 		private static void Raise(Control control, string onEvent)
 		{
 			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
@@ -77,6 +111,105 @@ namespace G2Tools.Tests
 			Assert.Same(Get<TabPage>("WifiUpdate"), tabMain.SelectedTab);
 			Get<Button>("btnHome").PerformClick();
 			Assert.Same(Get<TabPage>("tabTop"), tabMain.SelectedTab);
+		}
+
+		[Fact]
+		public void WifiConfigListsSavedProfilesOnce()
+		{
+			string profiles = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(profiles);
+			File.WriteAllText(Path.Combine(profiles, "Home.nmconnection"), "");
+			File.WriteAllText(Path.Combine(profiles, "Office Net.nmconnection"), "");
+			Environment.SetEnvironmentVariable("G2_WLAN_PROFILES", profiles);
+			Button btnWifiConfig = Get<Button>("btnWifiConfig");
+			btnWifiConfig.PerformClick();
+			Get<Button>("btnHome").PerformClick();
+			btnWifiConfig.PerformClick();
+			Assert.Equal(new object[] { "Home", "Office Net" }, Get<ComboBox>("txtWifiSSID").Items.Cast<object>());
+		}
+
+		[Fact]
+		public void SendWifiInfoRefusesEmptyAndG2NamesAndUnreachableG2()
+		{
+			using (G2Tools unreachable = Unreachable())
+			{
+				foreach (var (name, error) in new[] {
+					("", "Please enter the name of WIFI"),
+					("Sx750_G2_0001", "Please use the WIFI of your router"),
+					("Home", "Please ensure that the PC is connected to G2's WiFi point") })
+				{
+					Get<Button>(unreachable, "btnWifiConfig").PerformClick();
+					Get<ComboBox>(unreachable, "txtWifiSSID").Text = name;
+					Get<Button>(unreachable, "btnConfigWifi").PerformClick();
+					Assert.True(Get<Label>(unreachable, "ErrWifiConfig").Visible, name);
+					Assert.Equal(error, Get<Label>(unreachable, "ErrWifiConfig").Text);
+				}
+			}
+		}
+
+		[Fact]
+		public void SendWifiInfoReachesG2Decoded()
+		{
+			Get<Button>("btnWifiConfig").PerformClick();
+			Get<ComboBox>("txtWifiSSID").Text = "My Net & Co";
+			Get<TextBox>("txtWifiPW").Text = "pass word&1";
+			Get<Button>("btnConfigWifi").PerformClick();
+			Assert.False(Get<Label>("ErrWifiConfig").Visible);
+			Assert.Equal("My Net & Co", File.ReadAllText(Device("wifiname")));
+			Assert.Equal("pass word&1", File.ReadAllText(Device("pwd")));
+			Assert.Contains("Connecting to WiFi: My Net & Co", Get<TextBox>("textBoxInfo").Text);
+		}
+
+		[Fact]
+		public void UpdateWifiFunctionSwitchesModeUploadsSettingsAndRestarts()
+		{
+			File.Delete(Device("Sx750Setting.bin"));
+			Get<Button>("btnWifiUpdate").PerformClick();
+			Get<Button>("btnUpdate").PerformClick();
+			string info = Get<TextBox>("textBoxInfo").Text;
+			Assert.Contains("setwifimode command: wifiap", info);
+			Assert.Contains("File uploaded successfully: Sx750Setting.bin", info);
+			Assert.Contains("restart command: mode wifiap cleared", info);
+			Assert.Equal(File.ReadAllBytes(Path.Combine("curl", "Sx750T501.bin")), File.ReadAllBytes(Device("Sx750Setting.bin")));
+			Assert.False(Get<Label>("ErrWifiUpdate").Visible);
+
+			using (G2Tools unreachable = Unreachable())
+			{
+				Get<Button>(unreachable, "btnWifiUpdate").PerformClick();
+				Get<Button>(unreachable, "btnUpdate").PerformClick();
+				Assert.True(Get<Label>(unreachable, "ErrWifiUpdate").Visible);
+			}
+		}
+
+		[Fact]
+		public void RepairUploadsEmptyThemeAndStopsItself()
+		{
+			File.Delete(Device("Sx750Theme2.bin"));
+			Get<Button>("btnRepare").PerformClick();
+			Button btnRepareG2 = Get<Button>("btnRepareG2");
+			btnRepareG2.PerformClick();
+			Assert.Equal("Stop", btnRepareG2.Text);
+			Assert.True(PumpUntil(() => btnRepareG2.Text == "Repare G2", 30));
+			Assert.Equal(0, new FileInfo(Device("Sx750Theme2.bin")).Length);
+		}
+
+		[Fact]
+		public void RepairBlinksWhileUnreachableUntilStop()
+		{
+			using (G2Tools unreachable = Unreachable())
+			{
+				Get<Button>(unreachable, "btnRepare").PerformClick();
+				Button btnRepareG2 = Get<Button>(unreachable, "btnRepareG2");
+				Label errWifiRepare = Get<Label>(unreachable, "ErrWifiRepare");
+				btnRepareG2.PerformClick();
+				Assert.True(PumpUntil(() => errWifiRepare.Text == "Trying to connect to G2" && errWifiRepare.Visible, 5));
+				Assert.True(PumpUntil(() => !errWifiRepare.Visible, 5));
+				Assert.True(PumpUntil(() => errWifiRepare.Visible, 5));
+				btnRepareG2.PerformClick();
+				Assert.True(Get<Thread>(unreachable, "childThread").Join(5000));
+				Assert.Equal("Repare G2", btnRepareG2.Text);
+				Assert.False(errWifiRepare.Visible);
+			}
 		}
 	}
 }
