@@ -330,8 +330,9 @@ namespace G2Tools
 				ErrWifiRepare.Text = "G2 will auto update via net";
 				ErrWifiRepare.ForeColor = Color.Green;
 				// Reaching here the button reads "Stop", so this call takes the stop branch and
-				// ends the thread and the timer.
+				// ends the thread and the timer; that branch hides the label, so it is shown again.
 				btnRepareG2_Click(null, null);
+				ErrWifiRepare.Visible = true;
 			}
 			if (G2Status == 1)
 			{

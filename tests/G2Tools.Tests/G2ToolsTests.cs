@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -191,6 +192,10 @@ namespace G2Tools.Tests
 			Assert.Equal("Stop", btnRepareG2.Text);
 			Assert.True(PumpUntil(() => btnRepareG2.Text == "Repare G2", 30));
 			Assert.Equal(0, new FileInfo(Device("Sx750Theme2.bin")).Length);
+			Label errWifiRepare = Get<Label>("ErrWifiRepare");
+			Assert.True(errWifiRepare.Visible);
+			Assert.Equal("G2 will auto update via net", errWifiRepare.Text);
+			Assert.Equal(Color.Green, errWifiRepare.ForeColor);
 		}
 
 		[Fact]
