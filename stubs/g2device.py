@@ -12,7 +12,7 @@ DEVICE_DIR = os.environ['G2_DEVICE_DIR']
 
 
 def save(name, data):
-    with open(os.path.join(DEVICE_DIR, os.path.basename(name)), 'wb') as f:
+    with open(os.path.join(DEVICE_DIR, name), 'wb') as f:
         f.write(data)
 
 
