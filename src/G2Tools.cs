@@ -263,7 +263,7 @@ namespace G2Tools
 				ErrWifiConfig.Visible = true;
 				return;
 			}
-			text = Environment.CurrentDirectory + "\\curl\\curl.exe --connect-timeout 2 -m 2 -X GET \"" + g2Address + "/wificonnectjson?" + text + "\"";
+			text = "\"" + Environment.CurrentDirectory + "\\curl\\curl.exe\" --connect-timeout 2 -m 2 -X GET \"" + g2Address + "/wificonnectjson?" + text + "\"";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.Text = cmd;
 			ErrWifiConfig.Visible = false;
@@ -282,18 +282,19 @@ namespace G2Tools
 				return;
 			}
 			btnUpdate.Text = "Please Wait...";
+			btnUpdate.Refresh();
 			string str = Environment.CurrentDirectory + "\\curl\\";
 			// Each command first changes into the curl folder so curl.exe and the @file upload
 			// path resolve relative to it.
-			text = "cd " + str + "\r\n curl.exe -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
+			text = "cd " + str + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.Text = cmd;
 			// The order is set mode, then upload, then restart, so the upload happens in the mode
 			// set just before and the restart comes last.
-			text = "cd " + str + "\r\n curl.exe -X POST --data-binary @Sx750T501.bin " + g2Address + ":80/upload/Sx750Setting.bin";
+			text = "cd " + str + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T501.bin " + g2Address + ":80/upload/Sx750Setting.bin";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.AppendText(cmd);
-			text = "cd " + str + "\r\n curl.exe -X POST " + g2Address + ":80/command/cmd_restart";
+			text = "cd " + str + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_restart";
 			cmd = RunCMDCommand(text, errCode);
 			textBoxInfo.AppendText(cmd);
 			btnUpdate.Enabled = true;
@@ -320,6 +321,7 @@ namespace G2Tools
 			btnRepareG2.Text = "Stop";
 			childref = RepareG2Task;
 			childThread = new Thread(childref);
+			childThread.IsBackground = true;
 			childThread.Start();
 		}
 

@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,8 +55,13 @@ namespace G2Tools.Tests
 		// A form whose G2 address has nothing listening on it.
 		private static G2Tools Unreachable()
 		{
+			return At("127.0.4.2");
+		}
+
+		private static G2Tools At(string g2Address)
+		{
 			string address = Environment.GetEnvironmentVariable("G2_ADDRESS");
-			Environment.SetEnvironmentVariable("G2_ADDRESS", "127.0.4.2");
+			Environment.SetEnvironmentVariable("G2_ADDRESS", g2Address);
 			try
 			{
 				return Show(new G2Tools());
@@ -159,6 +167,22 @@ namespace G2Tools.Tests
 			Assert.Equal("My Net & Co", File.ReadAllText(Device("wifiname")));
 			Assert.Equal("pass word&1", File.ReadAllText(Device("pwd")));
 			Assert.Contains("Connecting to WiFi: My Net & Co", Get<TextBox>("textBoxInfo").Text);
+
+			// Started from a folder whose path holds a space.
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "G2 Tools");
+			Directory.CreateDirectory(Path.Combine(folder, "curl"));
+			string current = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = folder;
+			try
+			{
+				Get<ComboBox>("txtWifiSSID").Text = "Home";
+				Get<Button>("btnConfigWifi").PerformClick();
+			}
+			finally
+			{
+				Environment.CurrentDirectory = current;
+			}
+			Assert.Equal("Home", File.ReadAllText(Device("wifiname")));
 		}
 
 		[Fact]
@@ -179,6 +203,49 @@ namespace G2Tools.Tests
 				Get<Button>(unreachable, "btnWifiUpdate").PerformClick();
 				Get<Button>(unreachable, "btnUpdate").PerformClick();
 				Assert.True(Get<Label>(unreachable, "ErrWifiUpdate").Visible);
+			}
+
+			// A G2 that stops answering after the ping: it holds the mode switch's connection for
+			// 10 seconds and closes the later ones unanswered.
+			TcpListener g2 = new TcpListener(IPAddress.Parse("127.0.4.3"), 80);
+			g2.Start();
+			TcpClient held = null;
+			new Thread(() =>
+			{
+				try
+				{
+					while (true)
+					{
+						TcpClient client = g2.AcceptTcpClient();
+						if (held == null && client.GetStream().Read(new byte[1024], 0, 1024) > 0)
+						{
+							held = client;
+						}
+						else
+						{
+							client.Close();
+						}
+					}
+				}
+				catch (Exception)
+				{
+				}
+			}) { IsBackground = true }.Start();
+			try
+			{
+				using (new System.Threading.Timer(_ => held?.Close(), null, 10000, Timeout.Infinite))
+				using (G2Tools stalled = At("127.0.4.3"))
+				{
+					Stopwatch watch = Stopwatch.StartNew();
+					Get<Button>(stalled, "btnWifiUpdate").PerformClick();
+					Get<Button>(stalled, "btnUpdate").PerformClick();
+					Assert.True(watch.Elapsed < TimeSpan.FromSeconds(8), watch.Elapsed.ToString());
+				}
+			}
+			finally
+			{
+				held?.Close();
+				g2.Stop();
 			}
 		}
 
@@ -207,6 +274,8 @@ namespace G2Tools.Tests
 				Button btnRepareG2 = Get<Button>(unreachable, "btnRepareG2");
 				Label errWifiRepare = Get<Label>(unreachable, "ErrWifiRepare");
 				btnRepareG2.PerformClick();
+				// A background thread, so closing the window ends the program.
+				Assert.True(Get<Thread>(unreachable, "childThread").IsBackground);
 				Assert.True(PumpUntil(() => errWifiRepare.Text == "Trying to connect to G2" && errWifiRepare.Visible, 5));
 				Assert.True(PumpUntil(() => !errWifiRepare.Visible, 5));
 				Assert.True(PumpUntil(() => errWifiRepare.Visible, 5));
