@@ -150,19 +150,19 @@ namespace G2Tools
 			{
 				return;
 			}
-			string text = RunCMDCommand("netsh wlan show profiles", errCode);
+			string profiles = RunCMDCommand("netsh wlan show profiles", errCode);
 			// Parsing starts at the first " : " so the header lines of the netsh output are
 			// skipped.
-			int num = text.IndexOf(" : ");
-			if (num != -1)
+			int index = profiles.IndexOf(" : ");
+			if (index != -1)
 			{
-				text = text.Substring(num);
+				profiles = profiles.Substring(index);
 				// Splitting " : Home\r\n    All User Profile     : Office" gives ["Home", "    All
 				// User Profile     ", "Office"], so every even index is a profile name.
-				string[] array = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-				for (num = 0; array != null && num < array.Length; num += 2)
+				string[] parts = profiles.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+				for (index = 0; parts != null && index < parts.Length; index += 2)
 				{
-					txtWifiSSID.Items.Add(array[num]);
+					txtWifiSSID.Items.Add(parts[index]);
 				}
 			}
 		}
@@ -188,8 +188,8 @@ namespace G2Tools
 		private void btnRepare_Click(object sender, EventArgs e)
 		{
 			tabMain.SelectTab(Repaire);
-			string str = Environment.CurrentDirectory + "\\curl\\G2ToolsHelp.html";
-			webBrowser1.Navigate(str);
+			string helpPage = Environment.CurrentDirectory + "\\curl\\G2ToolsHelp.html";
+			webBrowser1.Navigate(helpPage);
 		}
 
 		private void btnRepare_MouseHover(object sender, EventArgs e)
@@ -237,11 +237,11 @@ namespace G2Tools
 				ErrWifiConfig.Visible = true;
 				return;
 			}
-			int num = txtWifiSSID.Text.IndexOf("G2_");
-			int num2 = txtWifiSSID.Text.IndexOf("g2_");
+			int index = txtWifiSSID.Text.IndexOf("G2_");
+			int otherCaseIndex = txtWifiSSID.Text.IndexOf("g2_");
 			// A name with "G2_" or "g2_" at index 6 is refused, so the gadget is not sent its own
 			// access point as the router.
-			if (num == 6 || num2 == 6)
+			if (index == 6 || otherCaseIndex == 6)
 			{
 				ErrWifiConfig.Text = "Please use the WIFI of your router";
 				ErrWifiConfig.Visible = true;
@@ -251,21 +251,21 @@ namespace G2Tools
 			ErrWifiConfig.Visible = false;
 			// Both values are URL-escaped because they go into the query string; a space becomes
 			// %20 and an ampersand becomes %26.
-			string text = "&pwd=" + Uri.EscapeDataString(txtWifiPW.Text) + "&wifiname=" + Uri.EscapeDataString(txtWifiSSID.Text);
-			string cmd = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
-			num = cmd.IndexOf("ms");
-			num2 = cmd.IndexOf("MS");
+			string command = "&pwd=" + Uri.EscapeDataString(txtWifiPW.Text) + "&wifiname=" + Uri.EscapeDataString(txtWifiSSID.Text);
+			string reply = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
+			index = reply.IndexOf("ms");
+			otherCaseIndex = reply.IndexOf("MS");
 			// A ping reply line contains a time in ms, so if neither case of "ms" appears the
 			// gadget is taken as unreachable.
-			if (num == -1 && num2 == -1)
+			if (index == -1 && otherCaseIndex == -1)
 			{
 				ErrWifiConfig.Text = "Please ensure that the PC is connected to G2's WiFi point";
 				ErrWifiConfig.Visible = true;
 				return;
 			}
-			text = "\"" + Environment.CurrentDirectory + "\\curl\\curl.exe\" --connect-timeout 2 -m 2 -X GET \"" + g2Address + "/wificonnectjson?" + text + "\"";
-			cmd = RunCMDCommand(text, errCode);
-			textBoxInfo.Text = cmd;
+			command = "\"" + Environment.CurrentDirectory + "\\curl\\curl.exe\" --connect-timeout 2 -m 2 -X GET \"" + g2Address + "/wificonnectjson?" + command + "\"";
+			reply = RunCMDCommand(command, errCode);
+			textBoxInfo.Text = reply;
 			ErrWifiConfig.Visible = false;
 		}
 
