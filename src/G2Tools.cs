@@ -273,9 +273,9 @@ namespace G2Tools
 		{
 			int errCode = 0;
 			ErrWifiUpdate.Visible = false;
-			string text = "&pwd=" + txtWifiPW.Text + "&wifiname=" + txtWifiSSID.Text;
-			string cmd = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
-			errCode = cmd.IndexOf("ms");
+			string command = "&pwd=" + txtWifiPW.Text + "&wifiname=" + txtWifiSSID.Text;
+			string reply = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", errCode);
+			errCode = reply.IndexOf("ms");
 			if (errCode == -1)
 			{
 				ErrWifiUpdate.Visible = true;
@@ -283,20 +283,20 @@ namespace G2Tools
 			}
 			btnUpdate.Text = "Please Wait...";
 			btnUpdate.Refresh();
-			string str = Environment.CurrentDirectory + "\\curl\\";
+			string curlFolder = Environment.CurrentDirectory + "\\curl\\";
 			// Each command first changes into the curl folder so curl.exe and the @file upload
 			// path resolve relative to it.
-			text = "cd " + str + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
-			cmd = RunCMDCommand(text, errCode);
-			textBoxInfo.Text = cmd;
+			command = "cd " + curlFolder + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
+			reply = RunCMDCommand(command, errCode);
+			textBoxInfo.Text = reply;
 			// The order is set mode, then upload, then restart, so the upload happens in the mode
 			// set just before and the restart comes last.
-			text = "cd " + str + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T501.bin " + g2Address + ":80/upload/Sx750Setting.bin";
-			cmd = RunCMDCommand(text, errCode);
-			textBoxInfo.AppendText(cmd);
-			text = "cd " + str + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_restart";
-			cmd = RunCMDCommand(text, errCode);
-			textBoxInfo.AppendText(cmd);
+			command = "cd " + curlFolder + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T501.bin " + g2Address + ":80/upload/Sx750Setting.bin";
+			reply = RunCMDCommand(command, errCode);
+			textBoxInfo.AppendText(reply);
+			command = "cd " + curlFolder + "\r\n curl.exe --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_restart";
+			reply = RunCMDCommand(command, errCode);
+			textBoxInfo.AppendText(reply);
 			btnUpdate.Enabled = true;
 			btnUpdate.Text = "Up Wifi Function";
 		}
@@ -363,33 +363,33 @@ namespace G2Tools
 		/// </summary>
 		public void RepareG2Task()
 		{
-			int num = -1;
+			int index = -1;
 			while (true)
 			{
-				// num is -1 until a ping reply contains "ms"; a failed mode switch or upload sets
+				// index is -1 until a ping reply contains "ms"; a failed mode switch or upload sets
 				// it back to -1 and pinging starts again.
-				if (num == -1)
+				if (index == -1)
 				{
-					string value = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", num);
-					num = value.IndexOf("ms");
+					string pingReply = RunCMDCommand("ping " + g2Address + " -w 1 -n 1", index);
+					index = pingReply.IndexOf("ms");
 					G2Status = 1;
 					continue;
 				}
-				string str = Environment.CurrentDirectory + "\\curl\\";
-				string cmd = "cd " + str + "\r\n curl --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
-				string value2 = RunCMDCommand(cmd, num);
+				string curlFolder = Environment.CurrentDirectory + "\\curl\\";
+				string cmd = "cd " + curlFolder + "\r\n curl --connect-timeout 3 -m 3 -X POST " + g2Address + ":80/command/cmd_setwifimode?wifiap";
+				string reply = RunCMDCommand(cmd, index);
 				// A reply holding "setwifimode command" means the gadget took the mode switch;
 				// only then is the replacement file uploaded.
-				num = value2.IndexOf("setwifimode command");
-				if (num != -1)
+				index = reply.IndexOf("setwifimode command");
+				if (index != -1)
 				{
 					G2Status = 2;
-					cmd = "cd " + str + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T000Empty.bin " + g2Address + ":80/upload/Sx750Theme2.bin";
-					value2 = RunCMDCommand(cmd, num);
+					cmd = "cd " + curlFolder + "\r\n curl.exe --connect-timeout 5 -m 15 -X POST --data-binary @Sx750T000Empty.bin " + g2Address + ":80/upload/Sx750Theme2.bin";
+					reply = RunCMDCommand(cmd, index);
 					// The loop ends only on this success text; any other reply starts another
 					// round.
-					num = value2.IndexOf("File uploaded successfully");
-					if (num != -1)
+					index = reply.IndexOf("File uploaded successfully");
+					if (index != -1)
 					{
 						break;
 					}
